@@ -68,7 +68,7 @@ namespace WetterstationCOM
 
                     // The conversion is picked by station type. Any type not listed falls through
                     // to a plain ASCII decode.
-                    if ( ws.StationType == WeatherStationType.P03_RS232 || ws.StationType == WeatherStationType.P03_MODBUS_GPS)
+                    if ( ws.StationType == WeatherStationType.P03_MODBUS || ws.StationType == WeatherStationType.P03_MODBUS_GPS)
                         str = ConvertValueModbus(ws, field);
                     else if (ws.StationType == WeatherStationType.P03_SOMFY)
                         str = ConvertValueAnimeo(ws, field);
