@@ -53,6 +53,8 @@ namespace WetterstationCOM
             this.hilfeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hilfeoffnenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btn_clear = new System.Windows.Forms.Button();
+            this.btn_stream = new System.Windows.Forms.Button();
+            this.btn_frame = new System.Windows.Forms.Button();
             this.txt_wind = new System.Windows.Forms.TextBox();
             this.txt_gps_azimuth = new System.Windows.Forms.TextBox();
             this.txt_day_of_week = new System.Windows.Forms.TextBox();
@@ -262,6 +264,20 @@ namespace WetterstationCOM
             this.btn_clear.Name = "btn_clear";
             this.btn_clear.UseVisualStyleBackColor = true;
             this.btn_clear.Click += new System.EventHandler(this.btn_clear_Click);
+            // 
+            // btn_stream
+            // 
+            resources.ApplyResources(this.btn_stream, "btn_stream");
+            this.btn_stream.Name = "btn_stream";
+            this.btn_stream.UseVisualStyleBackColor = true;
+            this.btn_stream.Click += new System.EventHandler(this.btn_stream_Click);
+            // 
+            // btn_frame
+            // 
+            resources.ApplyResources(this.btn_frame, "btn_frame");
+            this.btn_frame.Name = "btn_frame";
+            this.btn_frame.UseVisualStyleBackColor = true;
+            this.btn_frame.Click += new System.EventHandler(this.btn_frame_Click);
             // 
             // txt_wind
             // 
@@ -729,6 +745,8 @@ namespace WetterstationCOM
             this.Controls.Add(this.gbx_climate);
             this.Controls.Add(this.gbx_gps);
             this.Controls.Add(this.gbx_time);
+            this.Controls.Add(this.btn_frame);
+            this.Controls.Add(this.btn_stream);
             this.Controls.Add(this.btn_clear);
             this.Controls.Add(this.txt_number_format);
             this.Controls.Add(this.statusStrip1);
@@ -778,6 +796,8 @@ namespace WetterstationCOM
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.Button btn_clear;
+        private System.Windows.Forms.Button btn_stream;
+        private System.Windows.Forms.Button btn_frame;
         private System.Windows.Forms.TextBox txt_wind;
         private System.Windows.Forms.TextBox txt_gps_azimuth;
         private System.Windows.Forms.TextBox txt_day_of_week;

@@ -62,6 +62,9 @@ namespace WetterstationCOM
         // Actions
         private void btn_cancel_Click(object sender, EventArgs e)
         {
+            // Ends the modal loop as Hide does on Windows; under Mono, Hide alone leaves the main
+            // window disabled.
+            DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.Hide();
         }
 
