@@ -38,9 +38,9 @@ namespace System.Management
 
             foreach (string port in SerialPort.GetPortNames())
             {
-                StringBuilder target = new StringBuilder(4096);
-                int length = readlink(Path.Combine(SerialPort.PortFolder, port), target, (IntPtr)target.Capacity).ToInt32();
-                string device = length > 0 ? target.ToString(0, length) : port;
+                byte[] target = new byte[4096];
+                int length = readlink(Path.Combine(SerialPort.PortFolder, port), target, (IntPtr)target.Length).ToInt32();
+                string device = length > 0 ? Encoding.UTF8.GetString(target, 0, length) : port;
                 devices.Add(new ManagementBaseObject(new Dictionary<string, object> { { "Caption", "Pseudo-Terminal " + device + " (" + port + ")" } }));
             }
             return devices;
@@ -51,6 +51,6 @@ namespace System.Management
         }
 
         [DllImport("libc", SetLastError = true)]
-        private static extern IntPtr readlink(string p_path, StringBuilder p_buffer, IntPtr p_size);
+        private static extern IntPtr readlink(string p_path, byte[] p_buffer, IntPtr p_size);
     }
 }
