@@ -30,8 +30,8 @@ namespace WetterstationCOM
             {
                 case Delimiter.START_END:
                     {
-                        // With both delimiters configured, one matching byte is enough to pass.
-                        if (isStart | isEnd) return;
+                        // With both delimiters configured, both bytes must match.
+                        if (isStart && isEnd) return;
                         else break;
                     }
 

@@ -49,9 +49,10 @@ namespace WetterstationCOM
 
         public void Clear()
         {
-            // Only the text is cleared. The stored line remains and is redrawn when the format
-            // changes.
+            // The stored line is dropped with the text, so a cleared viewer holds no line to send
+            // or redraw.
             txt_line.Clear();
+            line_data.Clear();
         }
     }
 }

@@ -86,15 +86,14 @@ namespace WetterstationCOM
                 {
                     text = Encoding.ASCII.GetString(GetDataFieldValue(p_id));
 
-                    // The letters and codes here are matched to the opposite text: "J", "1" and
-                    // "74" show No, while "N", "0" and "78" show Yes; any other value shows the
-                    // undefined text.
+                    // "J", "1" and "74" (the code of 'J') show Yes, while "N", "0" and "78" show No;
+                    // any other value shows the undefined text.
                     if (p_id == FrameField.TWILIGHT || p_id == FrameField.RAIN || p_id == FrameField.SUMMER_TIME)
                     {
                         if (text == "J" || text == "1" || text == "74")
-                            text = LocalizedText.FrameField_No;
-                        else if (text == "N" || text == "0" || text == "78")
                             text = LocalizedText.FrameField_Yes;
+                        else if (text == "N" || text == "0" || text == "78")
+                            text = LocalizedText.FrameField_No;
                         else
                             text = LocalizedText.Frame_Field_Undef;
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
@@ -64,6 +65,23 @@ namespace WetterstationCOM.Tests
                 object port = Field<object>(form, "serialPort1");
                 Assert.Equal(9600, port.GetType().GetProperty("BaudRate").GetValue(port));
                 Assert.Equal(Parity.Even, port.GetType().GetProperty("Parity").GetValue(port));
+            }
+        }
+
+        [Fact]
+        public void StationChangeLeavesNoRequestFrameToSend()
+        {
+            using (Form1 form = new Form1())
+            {
+                ComboBox stations = Find<ComboBox>(form, "cbx_weatherstations");
+                List<WeatherStation> models = stations.Items.Cast<WeatherStation>().ToList();
+                stations.SelectedIndex = models.FindIndex(s => s.StationType == WeatherStationType.P03_MODBUS);
+                Find<ComboBox>(form, "cbx_send_frames").SelectedItem = "Data";
+                Assert.NotEmpty(Field<LineViewerContext>(form, "send_viewer").CurrentLine);
+
+                stations.SelectedIndex = models.FindIndex(s => s.StationType == WeatherStationType.P03_SOMFY);
+
+                Assert.Empty(Field<LineViewerContext>(form, "send_viewer").CurrentLine);
             }
         }
 

@@ -81,6 +81,39 @@ namespace WetterstationCOM.Tests
         }
 
         [Fact]
+        public void YesNoFieldsShowJAndOneAsYesAndNAsNo()
+        {
+            LocalizedText.SetLanguage(new CultureInfo("de"));
+            WeatherStation rs485 = WeatherStationBuilder.CreateWeatherStation(WeatherStationType.P03_RS485_CET);
+            WeatherStation modbus = WeatherStationBuilder.CreateWeatherStation(WeatherStationType.P03_MODBUS);
+
+            rs485.ProcessPackage(RS485_CET_FRAME);
+            modbus.ProcessPackage(MODBUS_REPLY);
+            Assert.Equal("Ja", Value(rs485, FrameField.RAIN));
+            Assert.Equal("Nein", Value(rs485, FrameField.TWILIGHT));
+            Assert.Equal("Nein", Value(rs485, FrameField.SUMMER_TIME));
+            Assert.Equal("Ja", Value(modbus, FrameField.RAIN));
+
+            // Rain 'X' instead of 'J', sum 1879.
+            rs485.ProcessPackage(Encoding.ASCII.GetBytes("W-03.5051200N25012.4X3141226093015N1879\x03"));
+            Assert.Equal("-", Value(rs485, FrameField.RAIN));
+        }
+
+        [Fact]
+        public void FrameWithStartAndEndNeedsBothDelimiters()
+        {
+            WeatherStation rs485 = WeatherStationBuilder.CreateWeatherStation(WeatherStationType.P03_RS485_CET);
+            byte[] wrong_end = (byte[])RS485_CET_FRAME.Clone();
+            wrong_end[39] = 0x04;
+            // 'X' instead of 'W', sum 1866.
+            byte[] wrong_start = Encoding.ASCII.GetBytes("X-03.5051200N25012.4J3141226093015N1866\x03");
+
+            Assert.ThrowsAny<Exception>(() => rs485.ProcessPackage(wrong_end));
+            Assert.ThrowsAny<Exception>(() => rs485.ProcessPackage(wrong_start));
+            rs485.ProcessPackage(RS485_CET_FRAME);
+        }
+
+        [Fact]
         public void FramesWithWrongCheckValueOrLengthAreRejected()
         {
             WeatherStation rs485 = WeatherStationBuilder.CreateWeatherStation(WeatherStationType.P03_RS485_CET);
