@@ -53,12 +53,8 @@ namespace WetterstationCOM.Tests
         [Fact]
         public void ChoosingTheSunSensorSetsItsCaptionFramesAndLine()
         {
-            using (Form1 form = new Form1())
+            using (Form1 form = FormWithStation(WeatherStationType.P03_SOMFY))
             {
-                ComboBox stations = Find<ComboBox>(form, "cbx_weatherstations");
-
-                stations.SelectedIndex = stations.Items.Cast<WeatherStation>().ToList().FindIndex(s => s.StationType == WeatherStationType.P03_SOMFY);
-
                 Assert.Equal("Sonne (Lux)", Find<GroupBox>(form, "gbx_sun").Text);
                 Assert.Equal(new[] { "Data", "Acknowledge" }, Find<ComboBox>(form, "cbx_send_frames").Items.Cast<string>());
                 // The port's type is the stand-in off Windows, so it is read by name.
@@ -124,6 +120,46 @@ namespace WetterstationCOM.Tests
                 Find<Button>(form, "btn_frame").PerformClick();
                 form.SerialReceived_Handler(Encoding.ASCII.GetBytes("cd"));
                 Assert.Equal("W-03\nab", terminal.Text);
+            }
+        }
+
+        internal static Form1 FormWithStation(WeatherStationType p_type)
+        {
+            Form1 form = new Form1();
+            ComboBox stations = Find<ComboBox>(form, "cbx_weatherstations");
+            stations.SelectedIndex = stations.Items.Cast<WeatherStation>().ToList().FindIndex(s => s.StationType == p_type);
+            return form;
+        }
+
+        [Fact]
+        public void ReceivedFrameFillsTheFieldsAndTheStatusLine()
+        {
+            using (Form1 form = FormWithStation(WeatherStationType.P03_RS485_CET))
+            {
+                form.FrameReceived_Handler(FrameDecodingTests.RS485_CET_FRAME);
+
+                Assert.Equal("-03.5", Find<TextBox>(form, "txt_temp_outside").Text);
+                Assert.Equal("Ja", Find<TextBox>(form, "txt_rain").Text);
+                Assert.Equal("14.12.26", Find<TextBox>(form, "txt_date").Text);
+                Assert.Equal("P03/3-RS485-CET Daten empfangen", Field<ToolStripStatusLabel>(form, "toolStripStatusLabel2").Text);
+                Assert.Equal("W-03.5051200N25012.4J3141226093015N1865#\n", Find<RichTextBox>(form, "richTextBox1").Text);
+            }
+        }
+
+        [Fact]
+        public void FrameOfAnotherModelIsNamedAndAnUnreadableFrameWarned()
+        {
+            using (Form1 form = FormWithStation(WeatherStationType.P03_RS485_GPS))
+            {
+                ToolStripStatusLabel status = Field<ToolStripStatusLabel>(form, "toolStripStatusLabel2");
+
+                form.FrameReceived_Handler(FrameDecodingTests.RS485_CET_FRAME);
+                Assert.StartsWith("P03/3-RS485 basic Die gewählte Wetterstation ist möglicherweise falsch!", status.Text);
+                Assert.Equal("", Find<TextBox>(form, "txt_temp_outside").Text);
+
+                form.FrameReceived_Handler(Encoding.ASCII.GetBytes("no station sends this"));
+                Assert.StartsWith("Framedaten konnten nicht gelesen werden.", status.Text);
+                Assert.Equal(System.Drawing.Color.Red, status.ForeColor);
             }
         }
 
