@@ -21,6 +21,7 @@ namespace System.IO.Ports
         private const int O_NOCTTY = 0x100;
         private const short POLLIN = 1;
         private const int EINTR = 4;
+        private const int TCIFLUSH = 0;
 
         private readonly object fd_lock = new object();
         private int fd = -1;
@@ -83,6 +84,8 @@ namespace System.IO.Ports
             if (is_open) throw new InvalidOperationException("The port is already open.");
             fd = open(Path.Combine(PortFolder, PortName ?? ""), O_RDWR | O_NOCTTY);
             if (fd < 0) throw new IOException("The port '" + PortName + "' does not exist.");
+            // A port receives only while it is open: drop what the device sent before.
+            tcflush(fd, TCIFLUSH);
             lock (received) received.Clear();
             is_open = true;
             reader = new Thread(ReadLoop);
@@ -185,6 +188,8 @@ namespace System.IO.Ports
         private static extern IntPtr write(int p_fd, byte[] p_buffer, IntPtr p_count);
         [DllImport("libc", SetLastError = true)]
         private static extern int poll(ref PollFd p_fds, UIntPtr p_count, int p_timeout);
+        [DllImport("libc", SetLastError = true)]
+        private static extern int tcflush(int p_fd, int p_queue_selector);
         #endregion
     }
 }
