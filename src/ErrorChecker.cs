@@ -62,8 +62,8 @@ namespace WetterstationCOM
 
         /// <summary>
         /// p_pos is both the number of leading frame bytes covered by the check and the bound of
-        /// the sum or CRC. p_check may hold at most four bytes; shorter input is zero-padded on the
-        /// right.
+        /// the sum or CRC. A binary p_check is read from at most four bytes, zero-padded on the
+        /// right; an ASCII p_check is read digit by digit as it stands.
         /// </summary>
         public void CheckValueCheck(byte[] p_frame, int p_pos, byte[] p_check)
         {
@@ -72,7 +72,7 @@ namespace WetterstationCOM
             byte[] temp_check = new byte[4];
             // Padding to four bytes lets BitConverter.ToInt32 read 1 to 3 byte values, read
             // little-endian on this platform.
-            Buffer.BlockCopy(p_check, 0, temp_check, 0, p_check.Length);
+            Buffer.BlockCopy(p_check, 0, temp_check, 0, Math.Min(p_check.Length, temp_check.Length));
 
             switch (checkvalue)
             {
@@ -80,9 +80,7 @@ namespace WetterstationCOM
                 case CheckValue.ASCII_CHECKSUM:
                     {
                         new_checksum = CalculateCheckSum(p_frame, p_pos);
-                        // All four padded bytes are parsed, so a shorter ASCII check value meets
-                        // zero bytes, which fail the digit test and throw.
-                        checksum = AsciiDecimalToInt(temp_check);
+                        checksum = AsciiDecimalToInt(p_check);
 
                         break;
                     }
@@ -100,7 +98,7 @@ namespace WetterstationCOM
                 case CheckValue.ASCII_CRC8:
                     {
                         new_checksum = CalculateCRC8(p_frame, p_pos);
-                        checksum = AsciiDecimalToInt(temp_check);
+                        checksum = AsciiDecimalToInt(p_check);
 
                         break;
                     }
@@ -109,6 +107,14 @@ namespace WetterstationCOM
                     {
                         new_checksum = CalculateCRC8(p_frame, p_pos);
                         checksum = System.BitConverter.ToInt32(temp_check, 0);
+
+                        break;
+                    }
+
+                case CheckValue.ASCII_CRC16:
+                    {
+                        new_checksum = CalculateCRC16(p_frame, p_pos);
+                        checksum = AsciiDecimalToInt(p_check);
 
                         break;
                     }

@@ -135,5 +135,17 @@ namespace WetterstationCOM.Tests
             Assert.ThrowsAny<Exception>(() => rs485.ProcessPackage(too_short));
             Assert.ThrowsAny<Exception>(() => modbus.ProcessPackage(new byte[40]));
         }
+
+        [Fact]
+        public void AsciiCheckValuesAreReadWithTheirOwnDigits()
+        {
+            // "W-03.5": ASCII sum 330, CRC-16 17027.
+            byte[] frame = Encoding.ASCII.GetBytes("W-03.5");
+            ErrorChecker crc16 = new ErrorChecker(Delimiter.NONE, CheckValue.ASCII_CRC16);
+
+            new ErrorChecker(Delimiter.NONE, CheckValue.ASCII_CHECKSUM).CheckValueCheck(frame, 6, Encoding.ASCII.GetBytes("330"));
+            crc16.CheckValueCheck(frame, 6, Encoding.ASCII.GetBytes("17027"));
+            Assert.ThrowsAny<Exception>(() => crc16.CheckValueCheck(frame, 6, Encoding.ASCII.GetBytes("17028")));
+        }
     }
 }
