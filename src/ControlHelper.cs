@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace WetterstationCOM
@@ -41,9 +42,9 @@ namespace WetterstationCOM
         public static List<ToolStripItem> GetMenuItems(MenuStrip p_menu_strip)
         {
             List<ToolStripItem> item_list = new List<ToolStripItem>();
-            // The loop casts every item to ToolStripMenuItem, so a separator or any other item
-            // type in the strip throws InvalidCastException.
-            foreach (ToolStripMenuItem drop_item in p_menu_strip.Items)
+            // Only menu items are listed; a separator or any other item type in the strip is
+            // skipped.
+            foreach (ToolStripMenuItem drop_item in p_menu_strip.Items.OfType<ToolStripMenuItem>())
             {
                 item_list.Add(drop_item);
                 if (drop_item.HasDropDownItems)
@@ -53,9 +54,8 @@ namespace WetterstationCOM
         }
         private static void GetFurtherMenuItems(ToolStripMenuItem p_menu_strip, List<ToolStripItem> p_items)
         {
-            // The same cast applies to dropdown entries. A ToolStripSeparator in a submenu throws
-            // here.
-            foreach (ToolStripMenuItem drop_item in p_menu_strip.DropDownItems)
+            // The same applies to dropdown entries: a ToolStripSeparator in a submenu is skipped.
+            foreach (ToolStripMenuItem drop_item in p_menu_strip.DropDownItems.OfType<ToolStripMenuItem>())
             {
                 p_items.Add(drop_item);
                 if (drop_item.HasDropDownItems)

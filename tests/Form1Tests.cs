@@ -88,6 +88,8 @@ namespace WetterstationCOM.Tests
             {
                 Button connect = Find<Button>(form, "btn_connect");
                 ToolStripMenuItem file_menu = Field<ToolStripMenuItem>(form, "toolStripMenuItem1");
+                // A separator line in a submenu is passed over.
+                file_menu.DropDownItems.Insert(0, new ToolStripSeparator());
 
                 Field<ToolStripMenuItem>(form, "englischToolStripMenuItem").PerformClick();
                 Assert.Equal("Connect", connect.Text);
