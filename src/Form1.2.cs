@@ -169,9 +169,9 @@ namespace WetterstationCOM
             check_auto.Checked = true; //that it can be turned off again
             check_auto.Checked = false;
 
-            // Only the exact culture name "en" picks English. Any other name, including region
-            // names such as "en-US", picks German.
-            if (CultureInfo.CurrentCulture.Name == "en")
+            // Any English culture, with or without a region such as "en-US", picks English. Any
+            // other language picks German.
+            if (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "en")
             {
                 englischToolStripMenuItem.Checked = true;
                 LocalizedText.SetLanguage(new CultureInfo("en"));
@@ -377,7 +377,7 @@ namespace WetterstationCOM
                 if (!serialPort1.IsOpen)
                 {
                     is_serial_connected = false;
-                    btn_connect.Text = "Verbinden";
+                    btn_connect.Text = LocalizedText.Button_Connect;
                     status_bar.PrintWarning("Verbindung unterbrochen!");
                     MessageBox.Show("Serielle Verbindung unterbrochen!", "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -577,10 +577,10 @@ namespace WetterstationCOM
                 );
         }
 
-        //Aktiviert alle Groupboxen des Fensters
+        //Aktiviert alle Groupboxen des Fensters, auch die verschachtelten
         private void EnableAllGroupBoxes()
         {
-            foreach (Control control in this.Controls)
+            foreach (Control control in ControlHelper.EnumerateControls(this))
             {
                 if (control is GroupBox)
                 {
@@ -625,7 +625,9 @@ namespace WetterstationCOM
 
                 if (control is GroupBox)
                 {
-                    result = result && GroupboxActive((GroupBox)control);
+                    // The nested box is checked first, so its own Enabled is set even when an
+                    // enabled TextBox was already found.
+                    result = GroupboxActive((GroupBox)control) && result;
                 }
             }
 
@@ -695,6 +697,8 @@ namespace WetterstationCOM
             // sende_timer is stopped.
             if (station.AreSendFramesAvailable())
             {
+                // Auto send is switched off, because the new station has no frame chosen yet.
+                check_auto.Checked = false;
                 lbl_auto_sek_1.ForeColor = Color.LightGray;
                 lbl_auto_sek_2.ForeColor = Color.LightGray;
                 numUpDown_Seconds.Enabled = false;
@@ -735,6 +739,10 @@ namespace WetterstationCOM
             form_hilfe.ChangeLanguage(p_culture_info);
             // LocalizedText holds the status and button texts set from code.
             LocalizedText.SetLanguage(p_culture_info);
+            // The resources hold the texts of a closed port and of kLux, so an open port and the
+            // sun sensor get theirs back.
+            if (is_serial_connected) btn_connect.Text = LocalizedText.Button_Disconnect;
+            if (station.StationType == WeatherStationType.P03_SOMFY) gbx_sun.Text = gbx_sun.Text.Replace("kLux", "Lux");
 
             // Old messages are in the previous language.
             status_bar.Clear();
