@@ -143,8 +143,8 @@ namespace WetterstationCOM
                 {
                     if (p_id == FrameField.GPS_LENGTH)
                     {
-                        // The sign picks the hemisphere word. The number keeps its own sign, so
-                        // -1234 shows as the West text followed by -12.34.
+                        // The sign picks the hemisphere word and the number is shown without it,
+                        // so -1234 shows as the West text followed by 12.34.
                         if(value < 0)
                             str = LocalizedText.Frame_Field_West + " ";
                         else
@@ -158,7 +158,7 @@ namespace WetterstationCOM
                             str = LocalizedText.Frame_Field_North + " ";
                     }
                     // Dividing by 100.0 gives two decimal places, for example 4812 becomes 48.12.
-                    str += (value / 100.0).ToString(); 
+                    str += (Math.Abs(value) / 100.0).ToString(); 
                 }
             }
             else
