@@ -228,7 +228,7 @@ namespace WetterstationCOM.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Carrier-Detect hat sich geändert ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Clear-To-Send hat sich geändert ähnelt.
         /// </summary>
         internal static string Info_PinChangeCTS {
             get {

@@ -228,7 +228,7 @@ namespace WetterstationCOM.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Carrier-Detect has changed.
+        ///   Looks up a localized string similar to Clear-To-Send has changed.
         /// </summary>
         internal static string Info_PinChangeCTS {
             get {
