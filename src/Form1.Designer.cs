@@ -581,7 +581,7 @@ namespace WetterstationCOM
             resources.ApplyResources(this.btn_send, "btn_send");
             this.btn_send.Name = "btn_send";
             this.btn_send.UseVisualStyleBackColor = true;
-            this.btn_send.Click += new System.EventHandler(this.btn_test_Click);
+            this.btn_send.Click += new System.EventHandler(this.btn_send_Click);
             // 
             // cbx_weatherstations
             // 

@@ -106,7 +106,7 @@ namespace WetterstationCOM
 
             receive_terminal = new SerialTerminal(richTextBox1);
             // Selecting a line in the terminal decodes it again into the displays.
-            receive_terminal.LineSelectedEventHandler += new EventHandler<LineSelectedEventArgs>(txtbox_format_LineSelected);
+            receive_terminal.LineSelectedEventHandler += new EventHandler<LineSelectedEventArgs>(receive_terminal_LineSelected);
 
             receive_viewer = new LineViewerContext(txt_number_format, rbtn_ascii_rx, rbtn_hex_rx, rbtn_dez_rx);
             send_viewer = new LineViewerContext(txt_send_frame, rbtn_ascii_tx, rbtn_hex_tx, rbtn_dez_tx);
@@ -226,7 +226,7 @@ namespace WetterstationCOM
         }
 
         //Sendebutton zum Senden des angezeigten Frames
-        private void btn_test_Click(object sender, EventArgs e)
+        private void btn_send_Click(object sender, EventArgs e)
         {
             byte[] data = send_viewer.CurrentLine;
             // Sends nothing without a displayed frame or an open connection.
@@ -285,7 +285,7 @@ namespace WetterstationCOM
         #endregion
         #region ComboBox
         //Die Ausgewählte Zeile wurde geändert
-        private void txtbox_format_LineSelected(object sender, LineSelectedEventArgs e)
+        private void receive_terminal_LineSelected(object sender, LineSelectedEventArgs e)
         {
             // Decodes into a clone, so that reviewing an older line is not fed into the selected
             // station object itself.
