@@ -217,7 +217,7 @@ namespace WetterstationCOM
                 }
             }
             // 10  hoch (Stellen-1)
-            int divisor = Convert.ToInt32(Math.Pow(10, Convert.ToInt32(p_ascii_decimal.Length - 1)));
+            int divisor = Convert.ToInt32(Math.Pow(10, p_ascii_decimal.Length - 1));
 
             //Int Wert bilden
             int returnval = 0;

@@ -122,7 +122,7 @@ namespace WetterstationCOM
             // gives "00", one zero from the check below and one as padding. Codes above 255 are
             // not padded, e.g. 0x1234 gives "1234".
             int dividend = value / 16;
-            bool leading_zero = ((dividend == 0) ? true : false);
+            bool leading_zero = (dividend == 0);
 
             if (value == 0)
                 hex_string += "0";
@@ -156,7 +156,7 @@ namespace WetterstationCOM
 
             // A byte always yields two digits: 5 gives "05", 255 gives "FF".
             int dividend = value / 16;
-            bool leading_zero = ((dividend == 0) ? true : false);
+            bool leading_zero = (dividend == 0);
 
             if (value == 0)
                 hex_string += "0";

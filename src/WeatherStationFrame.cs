@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Runtime.CompilerServices;
 
 namespace WetterstationCOM
 {
@@ -67,7 +66,7 @@ namespace WetterstationCOM
                         month = StringHelper.ConvertToStringWithTwoDigits(month);
                         year = StringHelper.ConvertToStringWithTwoDigits(year);
 
-                        text = day + "." + month + "." + year; ;
+                        text = day + "." + month + "." + year;
 
                     }else if (p_id == FrameField.TIME)
                     {
@@ -79,7 +78,7 @@ namespace WetterstationCOM
                         minute = StringHelper.ConvertToStringWithTwoDigits(minute);
                         second = StringHelper.ConvertToStringWithTwoDigits(second);
 
-                        text = hour + ":" + minute + ":" + second; ;
+                        text = hour + ":" + minute + ":" + second;
                     }
                 }
                 else
@@ -383,8 +382,8 @@ namespace WetterstationCOM
                     // Only these fields are read as signed; every other INT field is read as
                     // unsigned.
                     value = (data_field.Id == FrameField.TEMP_OUTSIDE || data_field.Id == FrameField.GPS_ELEVATION || data_field.Id == FrameField.GPS_AZIMUTH || data_field.Id == FrameField.GPS_LENGTH || data_field.Id == FrameField.GPS_WIDTH)
-                        ? value = ByteConverter.ConvertBytesToInt(data_copy, ByteConverter.Sign.SIGNED)
-                        : value = ByteConverter.ConvertBytesToInt(data_copy, ByteConverter.Sign.UNSIGNED);
+                        ? ByteConverter.ConvertBytesToInt(data_copy, ByteConverter.Sign.SIGNED)
+                        : ByteConverter.ConvertBytesToInt(data_copy, ByteConverter.Sign.UNSIGNED);
 
                     if (data_field.Id == FrameField.DAY_OF_WEEK)
                         value += 1;
