@@ -181,26 +181,26 @@ namespace WetterstationCOM
          */
         private int CalculateCRC16(byte[] p_frame, int p_pos)
         {
-            uint crc;
+            uint low_bit;
             uint databyte;
 
-            uint checkvalue = 0xffff;
+            uint crc = 0xffff;
             for (int i = 0; i < p_pos; i++)
             {
                 databyte = Convert.ToUInt32(p_frame[i]);
-                // Because (checkvalue | 0xff) & 0xff00 keeps the high byte, this XORs the data
+                // Because (crc | 0xff) & 0xff00 keeps the high byte, this XORs the data
                 // byte into the low byte only.
-                checkvalue = checkvalue ^ databyte | ((checkvalue | (0xff)) & 0xff00);
+                crc = crc ^ databyte | ((crc | (0xff)) & 0xff00);
                 for (int j = 0; j < 8; j++)
                 {
-                    crc = checkvalue & 0x0001;
-                    checkvalue = checkvalue >> 1;
-                    if (crc != 0)
-                        checkvalue ^= 0xA001;
+                    low_bit = crc & 0x0001;
+                    crc = crc >> 1;
+                    if (low_bit != 0)
+                        crc ^= 0xA001;
                 }
             }
 
-            return Convert.ToInt32(checkvalue);
+            return Convert.ToInt32(crc);
         }
 
         /// <summary>

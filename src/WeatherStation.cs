@@ -33,17 +33,17 @@ namespace WetterstationCOM
         /// </summary>
         public void ProcessPackage(byte[] p_package)
         {
-            bool wait = false;
+            bool accepted = false;
             foreach (var package in packages)
             {
                 try
                 {
                     package.ProcessPackage(p_package);
-                    wait = true;
+                    accepted = true;
                 }
                 catch { }
             }
-            if (!wait)
+            if (!accepted)
             {
                 throw new Exception("Error in Package");
             }

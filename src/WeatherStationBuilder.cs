@@ -105,16 +105,16 @@ namespace WetterstationCOM
             received_package_lists.Add(received_package_1);
 
             //Hard coded readings
-            Dictionary<string, byte[]> specialBytes = new Dictionary<string, byte[]>();
+            Dictionary<string, byte[]> send_frames = new Dictionary<string, byte[]>();
             // Modbus RTU request: slave 1, function 0x04 (read input registers), start register
             // 0x0000, count 0x0011 = 17 registers, then the two CRC bytes. 17 registers × 2 bytes
             // = 34 data bytes, the same as the payload between BYTE_COUNT and CHECKSUM. If the
             // register count changes, the frame layout and the trailing CRC bytes must change with
             // it.
-            specialBytes.Add("Data", new byte[] { 0x01, 0x04, 0x00, 0x00, 0x00, 0x11, 0x30, 0x06 });
+            send_frames.Add("Data", new byte[] { 0x01, 0x04, 0x00, 0x00, 0x00, 0x11, 0x30, 0x06 });
 
             //Create weatherstation
-            WeatherStation weather_station = new WeatherStation(device_name, serial_config, specialBytes, received_package_lists, WeatherStationType.P03_MODBUS);
+            WeatherStation weather_station = new WeatherStation(device_name, serial_config, send_frames, received_package_lists, WeatherStationType.P03_MODBUS);
 
             return weather_station;
         }
@@ -169,13 +169,13 @@ namespace WetterstationCOM
             received_package_lists.Add(received_package_1);
 
             //Hard coded readings
-            Dictionary<string, byte[]> specialBytes = new Dictionary<string, byte[]>();
+            Dictionary<string, byte[]> send_frames = new Dictionary<string, byte[]>();
             // This is the same request as the plain Modbus model. Both read 17 input registers
             // from slave 1, and only the interpretation of the reply differs.
-            specialBytes.Add("Data", new byte[] { 0x01, 0x04, 0x00, 0x00, 0x00, 0x11, 0x30, 0x06 });
+            send_frames.Add("Data", new byte[] { 0x01, 0x04, 0x00, 0x00, 0x00, 0x11, 0x30, 0x06 });
 
             //Create weatherstation
-            WeatherStation weather_station = new WeatherStation(device_name, serial_config, specialBytes, received_package_lists, WeatherStationType.P03_MODBUS_GPS);
+            WeatherStation weather_station = new WeatherStation(device_name, serial_config, send_frames, received_package_lists, WeatherStationType.P03_MODBUS_GPS);
 
             return weather_station;
         }
@@ -442,17 +442,17 @@ namespace WetterstationCOM
             received_package_lists.Add(package_2);
 
             //Hard coded readings
-            Dictionary<string, byte[]> specialBytes = new Dictionary<string, byte[]>();
+            Dictionary<string, byte[]> send_frames = new Dictionary<string, byte[]>();
             // The first byte of each fixed message equals its total byte count (3 here, 10 for
             // "Acknowledge"). This matches the LENGTH field that leads every frame of this model,
             // so a changed array needs its first byte updated.
-            specialBytes.Add("Data", new byte[] { 0x03, 0x0F, 0x5F});
+            send_frames.Add("Data", new byte[] { 0x03, 0x0F, 0x5F});
             // This is sent under the key "Acknowledge", alongside the "Data" request. Keys must
             // stay unique because Dictionary.Add throws on a duplicate key.
-            specialBytes.Add("Acknowledge", new byte[] { 0x0A, 0x07, 0x40, 0x40, 0x40, 0x40, 0x00, 0xFF, 0xFF, 0x3C });
+            send_frames.Add("Acknowledge", new byte[] { 0x0A, 0x07, 0x40, 0x40, 0x40, 0x40, 0x00, 0xFF, 0xFF, 0x3C });
 
             //Create weatherstation
-            WeatherStation weather_station = new WeatherStation(device_name, serial_config, specialBytes, received_package_lists, WeatherStationType.P03_SOMFY);
+            WeatherStation weather_station = new WeatherStation(device_name, serial_config, send_frames, received_package_lists, WeatherStationType.P03_SOMFY);
 
             return weather_station;
         }
