@@ -100,9 +100,7 @@ namespace WetterstationCOM
                     {
                         // Days run 1 = Monday to 7 = Sunday; an INT field already has 1 added in
                         // GetDataFieldValue, so a raw 0 arrives here as "1".
-                        String number = text;
-
-                        switch (number)
+                        switch (text)
                         {
                             case "1":
                                 text = LocalizedText.FrameField_DayOfWeek_Monday;
